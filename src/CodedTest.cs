@@ -74,8 +74,7 @@ namespace LoggingIssue
             Log.WriteLine(@"Wait for 2 seconds");
             System.Threading.Thread.Sleep(2000);
             // Type text "english language" in text box in page 'Google.'
-            Log.WriteLine(@"Enter text 'telerik demo' in 'GbqfqText'");
-            // The log line above names the earlier text, but this step enters "english language".
+            Log.WriteLine(@"Enter text 'english language' in 'GbqfqText'");
             Actions.SetText(Pages.Google.GbqfqText, @"english language");
             // Mouse click 'Span' span element in page 'TelerikGoogleSearch.'
             Log.WriteLine(@"Click 'Span'");
@@ -90,7 +89,7 @@ namespace LoggingIssue
         #region Teardown Steps
         #endregion
         // Written after the catch, so it appears even when a step failed and was only logged.
-        Log.WriteLine("Test compekted successfully");
+        Log.WriteLine("Test completed successfully");
 
 
     }

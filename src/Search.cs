@@ -74,8 +74,7 @@ public void SearchMethod()
             Manager.Current.Log.WriteLine(@"Wait for 2 seconds");
             System.Threading.Thread.Sleep(2000);
             // Type text "english language" in text box in page 'Google.'
-            Manager.Current.Log.WriteLine(@"Enter text 'telerik demo' in 'GbqfqText'");
-            // The log text above says "telerik demo", but "english language" is typed.
+            Manager.Current.Log.WriteLine(@"Enter text 'english language' in 'GbqfqText'");
             Manager.Current.ActiveBrowser.Actions.SetText(Pages.Google.GbqfqText, @"english language");
             // Mouse click 'Span' span element in page 'TelerikGoogleSearch.'
             Manager.Current.Log.WriteLine(@"Click 'Span'");
