@@ -95,6 +95,32 @@ namespace LoggingIssue.Tests
         }
 
         [Fact]
+        public void CallCodedStepRunsWebTest1AndLogsAMissingStoredTest()
+        {
+            new CallCodedStep().CallCodedStep_CodedStep1();
+
+            Assert.Equal(new[]
+            {
+                "Information: Navigate to : 'http://www.google.com/'",
+                "Information: Enter text 'telerik demo' in 'GbqfqText'",
+                "Information: Click 'Span'",
+            }, File.ReadAllLines(Path.Combine(_sites, "test.log")));
+            Assert.Equal("http://www.google.com/search?q=telerik%20demo", _manager.ActiveBrowser.Url);
+
+            string stored = Path.Combine(Path.GetDirectoryName(new Uri(typeof(CallCodedStep).Assembly.CodeBase).LocalPath), "WebTest1.tstest");
+            File.Move(stored, stored + ".moved");
+            try
+            {
+                new CallCodedStep().CallCodedStep_CodedStep1();
+            }
+            finally
+            {
+                File.Move(stored + ".moved", stored);
+            }
+            Assert.StartsWith("Error: System.IO.FileNotFoundException", File.ReadAllLines(Path.Combine(_sites, "test.log"))[3]);
+        }
+
+        [Fact]
         public void GbqfqTextNeedsTheIdOnAnInput()
         {
             WritePage("www.google.com", "<div id=\"gbqfq\"></div><input id=\"other\">");

@@ -7,14 +7,6 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls.HtmlAsserts
     }
 }
 
-namespace ArtOfTest.WebAii.Design.Execution
-{
-    // The test files import this namespace.
-    internal class ImportedNamespace
-    {
-    }
-}
-
 namespace ArtOfTest.WebAii.DragAndDrop
 {
     // The test files import this namespace.
