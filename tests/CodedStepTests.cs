@@ -1,8 +1,6 @@
 using System;
 using System.IO;
-using System.Linq;
 using ArtOfTest.WebAii.Core;
-using LoggingIssue;
 using Xunit;
 
 // Manager.Current is static, so the tests run one at a time.
