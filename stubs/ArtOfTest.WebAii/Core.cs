@@ -78,8 +78,7 @@ namespace ArtOfTest.WebAii.Core
             foreach (List<string[]> part in expression.Parts)
             {
                 HtmlNode scope = element;
-                element = scope == null ? null : scope.Descendants()
-                    .FirstOrDefault(e => e.NodeType == HtmlNodeType.Element && part.All(c => Matches(scope, e, c[0], c[1])));
+                element = scope == null ? null : scope.Descendants().FirstOrDefault(e => part.All(c => Matches(scope, e, c[0], c[1])));
             }
             return element;
         }
