@@ -27,13 +27,9 @@ namespace LoggingIssue
         {
             get
             {
-                // The one-element array only carries the URL; the wrapper is built from its single
-                // entry.
-                string[] url = new string[1];
-                url[0] = "http://www.google.co.in/";
                 // A new GooglePage per read means elements are looked up again each time rather
                 // than cached.
-                return new GooglePage(url[0], _manager.ActiveBrowser.Find);
+                return new GooglePage("http://www.google.co.in/", _manager.ActiveBrowser.Find);
             }
         }
         
@@ -41,11 +37,9 @@ namespace LoggingIssue
         {
             get
             {
-                string[] url = new string[1];
                 // The long query string is passed to the page wrapper as is; it is not navigated
                 // to here, the step code navigates separately.
-                url[0] = "http://www.google.co.in/#hl=en&sugexp=crnk_fspiked&gs_nf=1&cp=6&gs_id=m&xhr=t&q=telerik&pf=p&output=search&sclient=psy-ab&oq=teleri&gs_l=&pbx=1&bav=on.2,or.r_gc.r_pw.r_qf.,cf.osb&fp=56130e2349b12f59&biw=822&bih=608";
-                return new TelerikGoogleSearchPage(url[0], _manager.ActiveBrowser.Find);
+                return new TelerikGoogleSearchPage("http://www.google.co.in/#hl=en&sugexp=crnk_fspiked&gs_nf=1&cp=6&gs_id=m&xhr=t&q=telerik&pf=p&output=search&sclient=psy-ab&oq=teleri&gs_l=&pbx=1&bav=on.2,or.r_gc.r_pw.r_qf.,cf.osb&fp=56130e2349b12f59&biw=822&bih=608", _manager.ActiveBrowser.Find);
             }
         }
         
@@ -73,10 +67,7 @@ namespace LoggingIssue
             {
                 get
                 {
-                    string[] expression = new string[2];
-                    expression[0] = "id=gbqfq";
-                    expression[1] = "tagname=input";
-                    return Get<ArtOfTest.WebAii.Controls.HtmlControls.HtmlInputText>(expression);
+                    return Get<ArtOfTest.WebAii.Controls.HtmlControls.HtmlInputText>("id=gbqfq", "tagname=input");
                 }
             }
             
@@ -115,11 +106,7 @@ namespace LoggingIssue
                 {
                     // The "|" entry splits the expression into a chain: first the element with id
                     // "gbqfb", then its first span child (index 0).
-                    string[] expression = new string[3];
-                    expression[0] = "id=gbqfb";
-                    expression[1] = "|";
-                    expression[2] = "tagIndex=span:0";
-                    return Get<ArtOfTest.WebAii.Controls.HtmlControls.HtmlSpan>(expression);
+                    return Get<ArtOfTest.WebAii.Controls.HtmlControls.HtmlSpan>("id=gbqfb", "|", "tagIndex=span:0");
                 }
             }
             
